@@ -13,15 +13,38 @@ namespace UpDataDll
         {
             updateUrl = url;
             VERSION = VER;
-            // This is not a background thread, so an unfinished check keeps the process alive
-            // after the main form closes.
             System.Threading.Thread thread = new System.Threading.Thread(ThreadUpdata);
+            thread.IsBackground = true;
             thread.Start(); 
+        }
+
+        //检查更新
+        private void ThreadUpdata()
+        {
+            try
+            {
+                String[] lines = new System.Net.WebClient().DownloadString(updateUrl).Split(new[] { '\n' }, 3);
+                if (double.Parse(lines[0], System.Globalization.CultureInfo.InvariantCulture) > VERSION)
+                {
+                    new Updata(lines[2], lines[1].Trim()).ShowDialog();
+                }
+            }
+            catch
+            {
+            }
         }
 
         static UPDATADLL()
         {
             AndroidRomXmlEdit.Startup();
+        }
+    }
+
+    public static class AndroidRomXmlEdit
+    {
+        public static void Startup()
+        {
+            Application.EnableVisualStyles();
         }
     }
 
@@ -39,7 +62,27 @@ namespace UpDataDll
         {
             InitializeComponent();
             OTXT = txt;
+            richTextBox1.Text = OTXT;
             OURL = url;
+        }
+
+        private void InitializeComponent()
+        {
+            richTextBox1 = new RichTextBox();
+            button1 = new Button();
+            button2 = new Button();
+            richTextBox1.Dock = DockStyle.Fill;
+            richTextBox1.ReadOnly = true;
+            button1.Dock = DockStyle.Bottom;
+            button1.Text = "打开网页";
+            button1.Click += Url_Button_Cilck;
+            button2.Dock = DockStyle.Bottom;
+            button2.Text = "关闭";
+            button2.Click += close_button_Click;
+            Controls.Add(richTextBox1);
+            Controls.Add(button1);
+            Controls.Add(button2);
+            Text = "更新";
         }
 
         //打开网页
